@@ -22,8 +22,8 @@ public class AdsScript : MonoBehaviour {
 
 
 		//heyzap
-		HeyzapAds.Start("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
-		HZInterstitialAd.Fetch();
+		HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID", HeyzapAds.FLAG_NO_OPTIONS);
+		HZInterstitialAd.fetch();
 
 
 		// startapp
@@ -48,7 +48,7 @@ public class AdsScript : MonoBehaviour {
 	}
 	public void Heyzap()
 	{
-		HZInterstitialAd.Show();
+		HZInterstitialAd.show();
 	}
 	public void StartApp()
 	{
