@@ -92,7 +92,8 @@ namespace UnityEngine
 				transform = c as Transform;
 			}
 			components.Add (c);
-			Awaken ();
+			if (c is MonoBehaviour && activeInHierarchy)
+				(c as MonoBehaviour).Awaken ();
 			return c;
 		}
 
