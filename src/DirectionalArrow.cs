@@ -76,10 +76,9 @@ public class DirectionalArrow : MonoBehaviour
 				}
 				if (!pickUp.gameObject.activeInHierarchy) 
 				{
-					// This needs a drop point active at this moment, because drop is read every
-					// frame afterwards.
+					// Switches to a drop point only once one is active; until then this runs
+					// again each frame.
 					FindActiveDropPoint ();
-					isPickUp=false;
 				}
 			} 
 			else 

@@ -263,7 +263,6 @@ public class Levels : MonoBehaviour
 			StartCoroutine (LoadingWAit ());
 			LevelNumber=2;
 			
-			StartCoroutine (LoadingWAit ());
 			Application.LoadLevel ("Sand");
 			break;
 		case 3:

@@ -13,7 +13,7 @@ public class StartPoint : MonoBehaviour
 	
 	/// <summary>
 	/// timer and entered are static. They are shared by every StartPoint and keep their values
-	/// across scene loads. Start never resets entered.
+	/// across scene loads. Start resets entered, so a reloaded scene waits for the trigger again.
 	/// </summary>
 	public static float timer = 0;
 	
@@ -44,6 +44,7 @@ public class StartPoint : MonoBehaviour
 	{
 		CanvasObject.GetComponent<Canvas>().enabled = true;
 		PanelGameOver.SetActive(false);
+		entered = false;
 		// The ad SDKs start and fetch here so an ad can be ready when the countdown ends.
 		Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
 		Heyzap.HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID",Heyzap.HeyzapAds.FLAG_NO_OPTIONS); 

@@ -80,6 +80,20 @@ public class RideTests : SceneTest
 	}
 
 	[Fact]
+	public void ReloadedLevelWaitsForTheStartTriggerAgain ()
+	{
+		Levels.LevelNumber = 1;
+		StartPoint start = BuildStartPoint ();
+		Engine.Frame (1);
+		start.gameObject.SendMessage ("OnTriggerEnter", Tagged ("Player"));
+		Engine.Frame (5);
+		Engine.Clear ();
+		BuildStartPoint ();
+		Engine.Frame (5);
+		Assert.Equal (40f, StartPoint.timer);
+	}
+
+	[Fact]
 	public void ArrowAimsAtFirstActivePickPointThenFirstActiveDropPoint ()
 	{
 		DirectionalArrow arrow = Add<DirectionalArrow> ("Arrow");
@@ -89,12 +103,16 @@ public class RideTests : SceneTest
 		arrow.dropPoint = new[] { Make ("Drop0").transform, Make ("Drop1").transform };
 		arrow.dropPoint [0].gameObject.SetActive (false);
 		arrow.dropPoint [1].position = new Vector3 (0, 0, -5);
+		arrow.dropPoint [1].gameObject.SetActive (false);
 		Frames (2, 0.1f);
 		Assert.Equal (0f, arrow.transform.forward.x);
 		Engine.Frame (0.1f);
 		Assert.Equal (1f, arrow.transform.forward.x);
 
+		// No drop point is active yet when the pick point goes: the arrow waits for one.
 		arrow.pickPoint [1].gameObject.SetActive (false);
+		Frames (2, 0.1f);
+		arrow.dropPoint [1].gameObject.SetActive (true);
 		Frames (2, 0.1f);
 		Assert.Equal (-1f, arrow.transform.forward.z);
 	}
