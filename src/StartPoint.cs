@@ -37,7 +37,7 @@ public class StartPoint : MonoBehaviour
 	
 	bool lost = false;
 
-	public UnityEngine.GameObject PanelGameOver;
+	public GameObject PanelGameOver;
 
 	// Use this for initialization
 	void Start () 
