@@ -255,98 +255,98 @@ public class Levels : MonoBehaviour
 		case 1:
 			// The coroutine runs synchronously up to its first yield. So the loading panel and any
 			// ad appear before LoadLevel switches scenes at the end of this frame.
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=1;
 			Application.LoadLevel ("Sand");
 			break;
 		case 2:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=2;
 			
 			Application.LoadLevel ("Sand");
 			break;
 		case 3:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=3;
 			
 			Application.LoadLevel ("Sand");
 			break;
 		case 4:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=4;
 			
 			Application.LoadLevel ("Sand");
 			break;
 		case 5:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=5;
 			
 			Application.LoadLevel ("Snow");
 			break;
 		case 6:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=6;
 			
 			Application.LoadLevel ("Snow");
 			break;
 		case 7:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=7;
 			
 			Application.LoadLevel ("Snow");
 			break;
 		case 8:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=8;
 			Application.LoadLevel ("Snow");
 			break;
 		case 9:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=9;
 			
 			Application.LoadLevel ("Forest");
 			break;
 		case 10:
 
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=10;
 			
 			Application.LoadLevel ("Forest");
 			break;
 		case 11:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=11;
 			
 			Application.LoadLevel ("Forest");
 			break;
 		case 12:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=12;
 			
 			Application.LoadLevel ("Forest");
 			break;
 		case 13:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=13;
 			
 			Application.LoadLevel ("Desert");
 			break;
 		case 14:
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=14;
 			
 			Application.LoadLevel ("Desert");
 			break;
 		case 15:
 
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=15;
 			
 			Application.LoadLevel ("Desert");
 			break;
 		case 16:
 
-			StartCoroutine (LoadingWAit ());
+			StartCoroutine (LoadingWait ());
 			LevelNumber=16;
 			
 			Application.LoadLevel ("Desert");
@@ -362,7 +362,7 @@ public class Levels : MonoBehaviour
 	/// native banner for the interstitial and a top "defaultBanner". LoadingScript.Start removes
 	/// that banner.
 	/// </summary>
-	IEnumerator LoadingWAit()
+	IEnumerator LoadingWait()
 	{
 		PanelLoading.SetActive (true);
 		if (Admob.Instance ().isInterstitialReady () == true) 
