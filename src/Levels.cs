@@ -16,11 +16,11 @@ public class Levels : MonoBehaviour
 	/// </summary>
 	public static int LevelNumber;
 
-	public UnityEngine.GameObject PanelForest;
-	public UnityEngine.GameObject PanelSnow;
-	public UnityEngine.GameObject PanelDesert;
-	public UnityEngine.GameObject PanelSand;
-	public UnityEngine.GameObject PanelLoading;
+	public GameObject PanelForest;
+	public GameObject PanelSnow;
+	public GameObject PanelDesert;
+	public GameObject PanelSand;
+	public GameObject PanelLoading;
 
 	/// <summary>
 	/// levelButtons and Locks are indexed in parallel. Awake sets indices 1 to 15, so both need at
