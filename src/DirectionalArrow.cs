@@ -72,7 +72,6 @@ public class DirectionalArrow : MonoBehaviour
 				{
 					transform.LookAt (pickUp.position);
 					isPickUp=true;
-					float dist  = Vector3.Distance (transform.position , pickUp.transform.position);
 				}
 				if (!pickUp.gameObject.activeInHierarchy) 
 				{
@@ -86,7 +85,6 @@ public class DirectionalArrow : MonoBehaviour
 				if (drop.gameObject.activeInHierarchy) 
 				{
 					transform.LookAt (drop.position);
-					float dist  = Vector3.Distance (transform.position , drop.transform.position);
 				}
 				if (!drop.gameObject.activeInHierarchy) 
 				{
