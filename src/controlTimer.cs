@@ -18,7 +18,6 @@ public class controlTimer : MonoBehaviour {
 	
 	void setTimer(int t)
 	{
-		timer s = this.GetComponent<timer>();
-		s.startTimer=t;
+		GetComponent<timer>().startTimer=t;
 	}
 }
