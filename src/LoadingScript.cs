@@ -10,13 +10,13 @@ public class LoadingScript : MonoBehaviour
 	public GameObject LoadingPanel;
 
 
-	private bool flag;
+	private bool mainPanelShown;
 	private bool once;
 	// Use this for initialization
 
 	void Start () 
 	{
-		flag = false;
+		mainPanelShown = false;
 		once = false;
 		// Clears banners left from other scenes before adding the two named ones again.
 		Admob.Instance().removeBanner ("defaultBanner");
@@ -34,7 +34,7 @@ public class LoadingScript : MonoBehaviour
 	{
 		// Requests the interstitial on the first frame only. It is skipped if MainPanelOn has
 		// already run.
-		if (!flag && !once)
+		if (!mainPanelShown && !once)
 			{
 			Admob.Instance().showInterstitial();
 			once = true;
@@ -43,7 +43,7 @@ public class LoadingScript : MonoBehaviour
 	
 	void MainPanelOn()
 	{
-		flag = true;
+		mainPanelShown = true;
 		Admob.Instance ().removeNativeBanner ("small");
 		MainPanel.SetActive (true);
 		LoadingPanel.SetActive (false);
